@@ -96,6 +96,16 @@ namespace Microsoft.Office.Interop.Outlook
     }
 
 
+    [ComImport, Guid("00063005-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Inspector : _Inspector
+    {
+    }
+
+    [ComImport, Guid("00063003-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Explorer
+    {
+    }
+
     [ComImport, Guid("00063001-0000-0000-C000-000000000046"), TypeIdentifier]
     public interface _Application
     {
@@ -121,6 +131,11 @@ namespace Microsoft.Office.Interop.Outlook
         [DispId(64253)]
         PropertyAccessor PropertyAccessor { [DispId(64253), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
 
+    }
+
+    [ComImport, Guid("0006302D-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface PropertyAccessor
+    {
     }
 }
 
