@@ -13,8 +13,7 @@ namespace LordeRia
     class JalreTecUtils 
     {
         /// <summary>
-        /// lockItem is never taken here, so concurrent logger calls are not serialised by this
-        /// class.
+        /// Taken by logger, so concurrent calls append to the log one at a time.
         /// </summary>
         private static object lockItem = new object();
         static string Location = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
@@ -114,10 +113,13 @@ namespace LordeRia
             {
                 // The log sits in the same folder as the settings file, which CreateSetting
                 // creates; if that folder is absent, AppendText throws.
-                StreamWriter logfl = File.AppendText(finalPath + "/FenlaViolog.txt");
-                logfl.WriteLine("{0} {1}: {2}", DateTime.Now.ToShortDateString(), DateTime.Now.ToLongTimeString(), msg);
-                logfl.Flush();
-                logfl.Close();
+                lock (lockItem)
+                {
+                    StreamWriter logfl = File.AppendText(finalPath + "/FenlaViolog.txt");
+                    logfl.WriteLine("{0} {1}: {2}", DateTime.Now.ToShortDateString(), DateTime.Now.ToLongTimeString(), msg);
+                    logfl.Flush();
+                    logfl.Close();
+                }
             }
 
         }

@@ -21,9 +21,7 @@ namespace POC3
             {
                 var serializer = new JavaScriptSerializer();
                 var jsonData = serializer.Serialize(objUpdatemail);
-                // ASCII encoding turns any non-ASCII character in subject or address into '?', so
-                // such text does not reach the service intact.
-                byte[] postBytes = Encoding.ASCII.GetBytes(jsonData);
+                byte[] postBytes = Encoding.UTF8.GetBytes(jsonData);
                 Uri address = new Uri(url);
                 HttpWebRequest request = WebRequest.Create(address) as HttpWebRequest;
                 request.Method = "POST";
