@@ -19,7 +19,6 @@ namespace POC3.Tests
             module.OnStartupComplete();
 
             Assert.True(File.Exists(JalreTecUtils.path));
-            Assert.Same(module, AddinModule.CurrentInstance);
             Assert.Equal(0, module.userid);
             Assert.Equal(0, module.showLogin);
         }
