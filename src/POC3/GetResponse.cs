@@ -35,7 +35,8 @@ namespace POC3
             {
                 String m = e.ToString();
                 JalreTecUtils.logger(m);
-
+                // A non-2xx answer carries its response; close it to free the connection.
+                (e as WebException)?.Response?.Close();
             }
 
 

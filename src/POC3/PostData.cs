@@ -60,7 +60,8 @@ namespace POC3
               
            
                 JalreTecUtils.logger(mess);
-             
+                // A non-2xx answer carries its response; close it to free the connection.
+                (e as WebException)?.Response?.Close();
 
                 String m = e.ToString();
 
