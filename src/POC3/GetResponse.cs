@@ -21,20 +21,17 @@ namespace POC3
             request.Timeout = 30000;
             try
             {
-                HttpWebResponse response2 = (HttpWebResponse)request.GetResponse();
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 
 
-                using (var streamReader = new StreamReader(response2.GetResponseStream()))
+                using (var streamReader = new StreamReader(response.GetResponseStream()))
                 {
-                    var response = streamReader.ReadToEnd().ToString();
-
-                    return response;
+                    return streamReader.ReadToEnd();
                 }
             }
             catch (Exception e)
             {
-                String m = e.ToString();
-                JalreTecUtils.logger(m);
+                JalreTecUtils.logger(e.ToString());
                 // A non-2xx answer carries its response; close it to free the connection.
                 (e as WebException)?.Response?.Close();
             }
