@@ -59,8 +59,7 @@ namespace LordeRia
             }
             catch (Exception ex)
             {
-                var msg = ex.ToString();
-                logger(msg);
+                logger(ex.ToString());
             }
 
         }
@@ -86,8 +85,7 @@ namespace LordeRia
             }
             catch (Exception ex)
             {
-                var msg = ex.ToString();
-                logger(msg);
+                logger(ex.ToString());
                 MessageBox.Show("Failed to Read Setting" + ex.Message, "FenlaVio", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }

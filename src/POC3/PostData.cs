@@ -48,24 +48,16 @@ namespace POC3
                 // The body is read and discarded.
                 using (var streamReader = new StreamReader(response.GetResponseStream()))
                 {
-                    var result = streamReader.ReadToEnd();
+                    streamReader.ReadToEnd();
                 }
 
        
             }
             catch (Exception e)
             {
-                string mess = e.ToString();
-            
-              
-           
-                JalreTecUtils.logger(mess);
+                JalreTecUtils.logger(e.ToString());
                 // A non-2xx answer carries its response; close it to free the connection.
                 (e as WebException)?.Response?.Close();
-
-                String m = e.ToString();
-
-
             }
 
         }
